@@ -13,6 +13,7 @@ using System.IO.Ports;
 using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace ドライバーデータ収集 {
     public partial class Form1 : Form {
@@ -1622,6 +1623,22 @@ namespace ドライバーデータ収集 {
                 }
             }
             return err_msg;
+        }
+
+        private int Excel_Open(string ファイル名) {
+            int クローズ情報 = 0;
+            try {
+                xlapp = new Excel.Application();
+                クローズ情報 = 1;
+                xlbook = xlapp.Workbooks.Open(ファイル名);
+                クローズ情報 += 10;
+                xlws = (Excel._Worksheet)xlbook.Worksheets[1];
+                Row = xlws.UsedRange.Rows.Count + 1;
+            } catch {
+                Excel_Close(クローズ情報);
+                クローズ情報 = -1;
+            }
+            return クローズ情報;
         }
 
         private void Excel_Close(int クローズ情報) {
