@@ -123,7 +123,6 @@ namespace ドライバーデータ収集 {
             // serialPort1
             // 
             this.serialPort1.BaudRate = 38400;
-            this.serialPort1.DiscardNull = true;
             this.serialPort1.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(this.serialPort1_DataReceived);
             this.serialPort1.ErrorReceived += new System.IO.Ports.SerialErrorReceivedEventHandler(this.serialPort1_ErrorReceived);
             // 
