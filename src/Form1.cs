@@ -432,6 +432,7 @@ namespace ドライバーデータ収集 {
                     if (接続方法 == "COM") {
                         err_msg = Serial_Open処理();
                     } else {
+                        Port = int.Parse(txt_Port.Text);
                         tcpL = new TcpListener(IPAddress.Any, Port);
                         tcpL.Start();
                         tMain = new Thread(new ThreadStart(waitConn));
