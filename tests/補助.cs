@@ -32,7 +32,7 @@ namespace ドライバーデータ収集.Tests {
         static Form1 作成(string 設定) {
             Form1 f = new Form1();
             Set(f, "管理情報ファイル", Path.Combine(設定, "管理情報.dat"));
-            Set(f, "Excel元ファイル", Path.Combine(Path.GetDirectoryName(typeof(Form1).Assembly.Location), "収集データ", "収集データ.xls"));
+            Set(f, "Excel元ファイル", Path.Combine(Path.GetDirectoryName(new Uri(typeof(Form1).Assembly.CodeBase).LocalPath), "収集データ", "収集データ.xls"));
             return f;
         }
 
