@@ -10,7 +10,6 @@ using static ドライバーデータ収集.Tests.補助;
 
 namespace ドライバーデータ収集.Tests {
     public class Excel試験 {
-        static readonly string[] ねじ = { "S00", "D000010009001100400006000", "D10010505000", "D2005008001200300007000", "E00", "判定終了" };
         const string 値 = "\t105\t5000\t10\t90\t110\t4000\t6000\t5\t80\t120\t3000\t7000\tE00";
 
         [Fact]

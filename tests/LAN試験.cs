@@ -10,7 +10,6 @@ using static ドライバーデータ収集.Tests.補助;
 
 namespace ドライバーデータ収集.Tests {
     public class LAN試験 {
-        static readonly string[] ねじ = { "S00", "D000010009001100400006000", "D10010505000", "D2005008001200300007000", "E00", "判定終了" };
         const string 値 = ",105,5000,10,90,110,4000,6000,5,80,120,3000,7000,";
 
         static string[] 今日の行(string dir) => File.ReadAllLines(Path.Combine(dir, "data", 今日 + ".csv"));

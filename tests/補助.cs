@@ -17,6 +17,8 @@ namespace ドライバーデータ収集.Tests {
     static class 補助 {
         const BindingFlags 非公開 = BindingFlags.NonPublic | BindingFlags.Instance;
         public static readonly string 今日 = String.Format("{0:yyyy年MM月dd日}", DateTime.Today);
+        // One screw: lever on, learned values, torque and time, judgment values, Pass, end.
+        public static readonly string[] ねじ = { "S00", "D000010009001100400006000", "D10010505000", "D2005008001200300007000", "E00", "判定終了" };
 
         public static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, 非公開).GetValue(o);
         public static void Set(object o, string name, object value) => o.GetType().GetField(name, 非公開).SetValue(o, value);
