@@ -38,7 +38,7 @@ namespace ドライバーデータ収集.Tests {
 
         [Fact]
         public void 説明書はプログラムのフォルダにあるPDF() {
-            string pdf = Path.Combine(Path.GetDirectoryName(new Uri(typeof(Form1).Assembly.CodeBase).LocalPath), "操作説明書.pdf");
+            string pdf = Path.Combine(出力, "操作説明書.pdf");
             Assert.Equal("%PDF", Encoding.ASCII.GetString(File.ReadAllBytes(pdf), 0, 4));
         }
 

@@ -16,6 +16,7 @@ namespace ドライバーデータ収集.Tests {
     // Starts Form1 as Program does, on settings written by its own 管理情報記録, and drives it.
     static class 補助 {
         const BindingFlags 非公開 = BindingFlags.NonPublic | BindingFlags.Instance;
+        public static readonly string 出力 = Path.GetDirectoryName(new Uri(typeof(Form1).Assembly.CodeBase).LocalPath);
         public static readonly string 今日 = String.Format("{0:yyyy年MM月dd日}", DateTime.Today);
         // One screw: lever on, learned values, torque and time, judgment values, Pass, end.
         public static readonly string[] ねじ = { "S00", "D000010009001100400006000", "D10010505000", "D2005008001200300007000", "E00", "判定終了" };
@@ -34,7 +35,7 @@ namespace ドライバーデータ収集.Tests {
         static Form1 作成(string 設定) {
             Form1 f = new Form1();
             Set(f, "管理情報ファイル", Path.Combine(設定, "管理情報.dat"));
-            Set(f, "Excel元ファイル", Path.Combine(Path.GetDirectoryName(new Uri(typeof(Form1).Assembly.CodeBase).LocalPath), "収集データ", "収集データ.xls"));
+            Set(f, "Excel元ファイル", Path.Combine(出力, "収集データ", "収集データ.xls"));
             return f;
         }
 
