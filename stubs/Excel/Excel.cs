@@ -84,9 +84,9 @@ namespace Microsoft.Office.Interop.Excel {
     public class Worksheet : _Worksheet {
         private readonly Dictionary<(int, int), object> 値 = new Dictionary<(int, int), object>();
 
-        public Range Cells => new Range(this, 1, 1, 0, 0);
+        public Range Cells => new Range(this, 1, 1, 0);
 
-        public Range UsedRange => new Range(this, 1, 1, 最終行, 0);
+        public Range UsedRange => new Range(this, 1, 1, 最終行);
 
         internal int 最終行 => 値.Keys.Where(k => 文字列(k.Item1, k.Item2) != "").Select(k => k.Item1).DefaultIfEmpty(0).Max();
 
@@ -101,24 +101,23 @@ namespace Microsoft.Office.Interop.Excel {
         }
 
         internal string 文字列(int row, int column) {
-            return Convert.ToString(取得(row, column)) ?? "";
+            return Convert.ToString(取得(row, column));
         }
     }
 
     public class Range {
         private readonly Worksheet シート;
-        private readonly int 行, 列, 行数, 列数;
+        private readonly int 行, 列, 行数;
 
-        internal Range(Worksheet sheet, int row, int column, int rows, int columns) {
+        internal Range(Worksheet sheet, int row, int column, int rows) {
             シート = sheet;
             行 = row;
             列 = column;
             行数 = rows;
-            列数 = columns;
         }
 
         public object this[object RowIndex, object ColumnIndex] {
-            get { return new Range(シート, 行 + Convert.ToInt32(RowIndex) - 1, 列 + Convert.ToInt32(ColumnIndex) - 1, 1, 1); }
+            get { return new Range(シート, 行 + Convert.ToInt32(RowIndex) - 1, 列 + Convert.ToInt32(ColumnIndex) - 1, 1); }
             set { シート.設定(行 + Convert.ToInt32(RowIndex) - 1, 列 + Convert.ToInt32(ColumnIndex) - 1, value); }
         }
 
