@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using static ドライバーデータ収集.Tests.補助;
@@ -59,8 +58,7 @@ namespace ドライバーデータ収集.Tests {
             try {
                 using (Form1 f = 起動(dir)) {
                     var lst = Get<ListBox>(f, "lst_File");
-                    var 開く = typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
-                    開く.Invoke(lst, new object[] { EventArgs.Empty });
+                    Call(lst, "OnDoubleClick", EventArgs.Empty);
                     待つ(() => File.Exists(記録));
                     Assert.Equal(Path.Combine(dir, "data") + "|" + 今日 + ".csv", File.ReadAllText(記録).Trim());
 
@@ -73,7 +71,7 @@ namespace ドライバーデータ収集.Tests {
                     待つ(() => excel.StartInfo.Arguments == "");
                     using (TcpClient c = 接続(f)) {
                         Assert.Equal("切断", btn.Text);
-                        Assert.StartsWith("使用中のファイル・オープンの禁止|", Assert.Single(応答(() => 開く.Invoke(lst, new object[] { EventArgs.Empty }))));
+                        Assert.StartsWith("使用中のファイル・オープンの禁止|", Assert.Single(応答(() => Call(lst, "OnDoubleClick", EventArgs.Empty))));
                         Assert.Single(File.ReadAllLines(記録));
                     }
                 }

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using static ドライバーデータ収集.Tests.補助;
@@ -16,7 +15,7 @@ namespace ドライバーデータ収集.Tests {
 
         static bool キー(Control c, char k) {
             var e = new KeyPressEventArgs(k);
-            typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e });
+            Call(c, "OnKeyPress", e);
             return e.Handled;
         }
 
@@ -101,7 +100,7 @@ namespace ドライバーデータ収集.Tests {
             using (TcpClient c = 接続(f)) {
                 送信(f, c, "S00", "D10010505000");
                 Assert.Equal("受信中", Get<ToolStripStatusLabel>(f, "stb_Connect").Text);
-                typeof(Timer).GetMethod("OnTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<Timer>(f, "timer1"), new object[] { EventArgs.Empty });
+                Call(Get<Timer>(f, "timer1"), "OnTick", EventArgs.Empty);
                 Assert.Equal("***** ﾚﾊﾞｰSW Onから10秒経過 *****", Get<ListBox>(f, "lst_Rcv_Msg").Items.Cast<string>().Last());
             }
         }

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -51,7 +50,7 @@ namespace ドライバーデータ収集.Tests {
                 var log = Get<ListBox>(f, "lst_Rcv_Msg");
                 log.SetSelected(0, true);
                 log.SetSelected(1, true);
-                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(log, new object[] { new KeyEventArgs(Keys.Control | Keys.C) });
+                Call(log, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.C));
                 Assert.Equal("S10\r\nS00\r\n", Clipboard.GetText());
             }
         }
