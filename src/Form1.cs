@@ -1130,7 +1130,7 @@ namespace ドライバーデータ収集 {
         }
 
         private void Message_String(string rcv_Msg) {
-            string[] buf = rcv_Msg.Split('\n');
+            string[] buf = rcv_Msg.Replace("\r", "").Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
             timer3.Enabled = false;
             foreach (string str_Msg in buf) {
                 switch (str_Msg) {

@@ -54,6 +54,16 @@ namespace ドライバーデータ収集.Tests {
         }
 
         [Fact]
+        public void 改行で終わる受信や欠けた受信でも記録する() {
+            string dir = 一時フォルダ();
+            using (Form1 f = 起動(dir))
+            using (TcpClient c = 接続(f)) {
+                Call(f, "Message_String", "S10\r\n");
+                Assert.Equal(new[] { "S10" }, Get<ListBox>(f, "lst_Rcv_Msg").Items.Cast<string>());
+            }
+        }
+
+        [Fact]
         public void 学習値と誤差率を判定機へ送る() {
             string dir = 一時フォルダ();
             using (Form1 f = 起動(dir))
