@@ -64,7 +64,7 @@ namespace ドライバーデータ収集 {
         private string 判定;
         private ArrayList obj_表示データ = new ArrayList();
         private byte[] 受信Msg = new byte[4096];
-        private string Msg_Flag;
+        private string Msg_Flag = "";
         private string 前回受信_Msg = "S11";
         private string Send_CMD_Back_Up = "";
         private string 開始時刻 = "";

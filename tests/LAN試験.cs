@@ -60,6 +60,11 @@ namespace ドライバーデータ収集.Tests {
             using (TcpClient c = 接続(f)) {
                 Call(f, "Message_String", "S10\r\n");
                 Assert.Equal(new[] { "S10" }, Get<ListBox>(f, "lst_Rcv_Msg").Items.Cast<string>());
+                送信(f, c, "D10010505000", "E00", "判定終了");
+                Get<Button>(f, "btn_Open").PerformClick();
+                string[] 行 = 今日の行(dir);
+                Assert.Equal(2, 行.Length);
+                Assert.EndsWith(",105,5000,,,,,,,,,,,E00", 行[1]);
             }
         }
 
