@@ -1698,8 +1698,8 @@ namespace ドライバーデータ収集 {
                 C_BUF = String.Format("{0, 5}", n) + " ";
                 DateTime To_DateTime = DateTime.Parse(Data[0]);
                 C_BUF = C_BUF + String.Format("{0:HH:mm:ss }", To_DateTime);
-                C_BUF += String.Format("{0, 6}", int.Parse(Data[1]));
-                C_BUF += String.Format("{0, 6}", int.Parse(Data[2]));
+                C_BUF += String.Format("{0, 6}", Data[1]);
+                C_BUF += String.Format("{0, 6}", Data[2]);
                 C_BUF = C_BUF + "  " + Data[3];
             }
             if (Insert_PROC) {

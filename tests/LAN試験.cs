@@ -61,10 +61,13 @@ namespace ドライバーデータ収集.Tests {
                 Call(f, "Message_String", "S10\r\n");
                 Assert.Equal(new[] { "S10" }, Get<ListBox>(f, "lst_Rcv_Msg").Items.Cast<string>());
                 送信(f, c, "D10010505000", "E00", "判定終了");
+                Assert.Empty(応答(() => 送信(f, c, "S00", "E01", "判定終了")));
+                Assert.Matches(@"^    2 \d\d:\d\d:\d\d +E01$", (string)Get<ListBox>(f, "lst_Data").Items[2]);
                 Get<Button>(f, "btn_Open").PerformClick();
                 string[] 行 = 今日の行(dir);
-                Assert.Equal(2, 行.Length);
+                Assert.Equal(3, 行.Length);
                 Assert.EndsWith(",105,5000,,,,,,,,,,,E00", 行[1]);
+                Assert.EndsWith(",,,,,,,,,,,,,E01,D00:D10:D20ﾒｯｾｰｼﾞ未受信", 行[2]);
             }
         }
 
