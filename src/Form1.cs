@@ -888,7 +888,7 @@ namespace ドライバーデータ収集 {
         private void txt_Learn_Data_KeyPress(object sender, KeyPressEventArgs e) {
             Control txt = (Control)sender;
             string SendData = "";
-            if (e.KeyChar == 13) {
+            if (e.KeyChar == 13 && txt.Text != "") {
                 int Max_Length = txt.Tag.ToString().Length - 3;
                 switch (txt.Tag.ToString().Substring(0, 2)) {
                     case "95":

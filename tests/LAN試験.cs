@@ -78,6 +78,8 @@ namespace ドライバーデータ収集.Tests {
             using (TcpClient c = 接続(f)) {
                 送信(f, c, "D2005008001200300007000");
                 var txt = Get<TextBox>(f, "txt_Learn_Min");
+                txt.Text = "";
+                キー(txt, '\r');
                 txt.Text = "100";
                 Assert.True(キー(txt, 'a'));
                 Assert.False(キー(txt, '1'));
