@@ -1506,6 +1506,11 @@ namespace ドライバーデータ収集 {
                 表示データ[3] = 判定;
                 収集データ表示(表示データ, ++登録No, false);
                 btn_改行挿入.Enabled = true;
+                サマリー件数++;
+                終了時刻 = String.Format("{0:HH:mm:ss }", Buf);
+                if (サマリー件数 == 1) {
+                    開始時刻 = 終了時刻;
+                }
             } else {
                 string C_BUF = "";
                 C_BUF = String.Format("{0:yyyy/MM/dd}", Buf);

@@ -38,6 +38,25 @@ namespace ドライバーデータ収集.Tests {
         }
 
         [Fact]
+        public void Excel形式でも改行と最大登録件数でファイルを分ける() {
+            string dir = 一時フォルダ(), 今日のファイル = Path.Combine(dir, "data", 今日 + ".xls");
+            using (Form1 f = 起動(dir, 形式: ".xls"))
+            using (TcpClient c = 接続(f)) {
+                Set(f, "最大登録件数", 2);
+                送信(f, c, ねじ);
+                送信(f, c, "S11");
+                Assert.Matches(@"^    1  (\d\d:\d\d:\d\d) +\1 +1$", (string)Get<ListBox>(f, "lst_サマリー").Items[1]);
+                送信(f, c, ねじ);
+                送信(f, c, "S11");
+                Assert.Equal(今日 + "_1.xls", Get<ListBox>(f, "lst_File").Items[1]);
+                string[] 写し = File.ReadAllLines(Path.Combine(dir, "data", 今日 + "_1.xls"));
+                Assert.Equal(new[] { "判定", "E00", "", "E00" }, 写し.Select(l => l.Split('\t').Last()));
+                Get<Button>(f, "btn_Open").PerformClick();
+                Assert.Equal(File.ReadAllBytes(Get<string>(f, "Excel元ファイル")), File.ReadAllBytes(今日のファイル));
+            }
+        }
+
+        [Fact]
         public void 開けないブックはメッセージを出す() {
             string dir = 一時フォルダ();
             using (Form1 f = 起動(dir, 形式: ".xls")) {
