@@ -1498,7 +1498,9 @@ namespace ドライバーデータ収集 {
             stb_Connect.Text = "受信待機中";
             判定 = lbl_判定コード.Text;
             if (形式 == ".xls") {
-                Excel_書込(Row, Buf, obj_表示データ, 判定);
+                if (!Excel_書込(Row, Buf, obj_表示データ, 判定)) {
+                    return;
+                }
                 Row++;
                 表示データ[0] = Buf.ToString("h:mm:ss tt");
                 表示データ[1] = lbl_トルク.Text;
