@@ -395,7 +395,7 @@ namespace ドライバーデータ収集 {
         // ↓↓↓↓↓↓↓↓↓↓ 説明書プルダウン  ↓↓↓↓↓↓↓↓↓↓
         private void mnu_説明書_Click(object sender, EventArgs e) {
             string FP = System.Windows.Forms.Application.StartupPath + "\\操作説明書.pdf";
-            if(FP != "") {
+            if(File.Exists(FP)) {
                 Process.Start(FP);
             } else {
                 string msg = "操作説明書が削除されています。";
