@@ -1085,9 +1085,9 @@ namespace ドライバーデータ収集 {
                 if (MySock.Connected == false) {
                     break;
                 }
-                Thread tServ = new Thread(new ThreadStart(receive));
+                Thread tServ = new Thread(new ParameterizedThreadStart(receive));
                 tServ.IsBackground = true;
-                tServ.Start();
+                tServ.Start(MySock);
             }
             try {
                 MySock.Close();
@@ -1095,11 +1095,11 @@ namespace ドライバーデータ収集 {
             } catch { }
         }
 
-        private void receive() {
+        private void receive(object sock) {
             int iRecvLength;
 
             // 受信したデータを格納する配列
-            Socket mySock = MySock;
+            Socket mySock = (Socket)sock;
             NetworkStream stream = new NetworkStream(mySock);
             ArrayList toSend = new ArrayList();
 
