@@ -537,6 +537,7 @@ namespace ドライバーデータ収集 {
                         NetworkStream stream = new NetworkStream(sndSock);
                         byte[] buffer = Encoding.Default.GetBytes(rcv_Msg);
                         stream.Write(buffer, 0, buffer.Length);
+                        sndSock.Close();
                     }
                     sndSock = null;
                     tMain.Abort();
