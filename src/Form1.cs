@@ -696,7 +696,9 @@ namespace ドライバーデータ収集 {
                 for (int i = 0 ; i < lst_Rcv_Msg.SelectedItems.Count ; i++) {
                     txt += lst_Rcv_Msg.SelectedItems[i] + "\r\n";
                 }
-                Clipboard.SetText(txt);
+                if (txt != "") {
+                    Clipboard.SetText(txt);
+                }
                 lst_Rcv_Msg.SelectedItems.Clear();
             }
         }
