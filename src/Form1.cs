@@ -1571,6 +1571,9 @@ namespace ドライバーデータ収集 {
             Rectangle r;
 
             r = new Rectangle();
+            if (pic_Work.Image != null) {
+                pic_Work.Image.Dispose();
+            }
             pic_Work.Image = new Bitmap(32, 32);
             Graphics g2 = Graphics.FromImage(pic_Work.Image);
             r.X = 0;
@@ -1582,6 +1585,8 @@ namespace ドライバーデータ収集 {
             } else {
                 g2.FillEllipse(brush1, r);
             }
+            g2.Dispose();
+            pen1.Dispose();
             pic_Work.Tag = 検出フラグ;
             pic_Work.Refresh();
             this.Refresh();
