@@ -998,7 +998,7 @@ namespace ドライバーデータ収集 {
         }
 
         private void cmb_BPS_SelectedIndexChanged(object sender, EventArgs e) {
-            serialPort1.BaudRate = (int)Int32.Parse(cmb_BPS.Text);
+            serialPort1.BaudRate = Int32.Parse(cmb_BPS.Text);
 
             stb_Connect.Text = serialPort1.BaudRate.ToString() + "-" +
                                serialPort1.DataBits.ToString() + "-" +
