@@ -1142,8 +1142,7 @@ namespace ドライバーデータ収集 {
                         break;
                     default:
                         if (接続方法 == "COM" && series == 1 && Send_CMD_Back_Up == 誤差率問合) {
-                            string tmp = str_Msg.Replace("\n","");
-                            if (tmp == "[RS232C Receive] MSG=(81)" || tmp == "[RS232C受信] MSG=(81)") {
+                            if (str_Msg == "[RS232C Receive] MSG=(81)" || str_Msg == "[RS232C受信] MSG=(81)") {
                                 Send_CMD_Back_Up = "";
                             } else {
                                 serialPort1.WriteLine(誤差率問合);
