@@ -462,8 +462,7 @@ namespace ドライバーデータ収集 {
                             btn_改行挿入.Enabled = false;
                         }
                         if (登録No > 0 && lst_Data.Items[lst_Data.Items.Count - 1].ToString() != "") {
-                            System.EventArgs ee = new System.EventArgs();
-                            btn_改行挿入_Click(btn_改行挿入, ee);
+                            btn_改行挿入_Click(btn_改行挿入, new EventArgs());
                         }
                         btn_Open.Tag = mnu_新規作成.Enabled;
                         mnu_新規作成.Enabled = false;
@@ -1188,8 +1187,7 @@ namespace ドライバーデータ収集 {
                                     }
                                     描画(false);
                                     if (lst_Data.Items[lst_Data.Items.Count - 1].ToString() != "") {
-                                        System.EventArgs ee = new System.EventArgs();
-                                        btn_改行挿入_Click(btn_改行挿入, ee);
+                                        btn_改行挿入_Click(btn_改行挿入, new EventArgs());
                                     }
                                     break;
                                 }
@@ -1221,8 +1219,7 @@ namespace ドライバーデータ収集 {
                                         lst_Rcv_Msg.Items.Clear();
                                         描画(false);
                                         if (btn_Open.Text == "切断" && 登録No > 0 && lst_Data.Items[lst_Data.Items.Count - 1].ToString() != "") {
-                                            System.EventArgs ee = new System.EventArgs();
-                                            btn_改行挿入_Click(btn_改行挿入, ee);
+                                            btn_改行挿入_Click(btn_改行挿入, new EventArgs());
                                         }
                                         break;
                                     case "D00":
