@@ -532,9 +532,9 @@ namespace ドライバーデータ収集 {
                 } else if (rb_LAN.Checked) {
                     stb_Connect.Text = "切断";
                     if (sndSock != null) {
-                        string rcv_Msg = "切断";
+                        string SendData = "切断";
                         NetworkStream stream = new NetworkStream(sndSock);
-                        byte[] buffer = Encoding.Default.GetBytes(rcv_Msg);
+                        byte[] buffer = Encoding.Default.GetBytes(SendData);
                         stream.Write(buffer, 0, buffer.Length);
                         sndSock.Close();
                     }
@@ -1895,14 +1895,14 @@ namespace ドライバーデータ収集 {
             ToolStripMenuItem mnu_問合 = (ToolStripMenuItem)sender;
 
             series = 0;
-            string rcv_Msg = mnu_問合.Tag.ToString();
+            string SendData = mnu_問合.Tag.ToString();
             if (serialPort1.IsOpen) {
-                serialPort1.WriteLine(rcv_Msg);
+                serialPort1.WriteLine(SendData);
             } else if (rb_LAN.Checked) {
                 if (sndSock != null) {
                     // byte[]の配列を取得
                     NetworkStream stream = new NetworkStream(sndSock);
-                    byte[] buffer = Encoding.Default.GetBytes(rcv_Msg);
+                    byte[] buffer = Encoding.Default.GetBytes(SendData);
                     // 送信
                     stream.Write(buffer, 0, buffer.Length);
                 }
