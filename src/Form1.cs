@@ -1489,7 +1489,7 @@ namespace ドライバーデータ収集 {
 
         private void データ記録(string str) {
             string err_msg;
-            DateTime Buf = System.DateTime.Now;
+            DateTime 日付 = System.DateTime.Now;
             int j;
             string[] 表示データ = new string[4];
 
@@ -1497,25 +1497,25 @@ namespace ドライバーデータ収集 {
             stb_Connect.Text = "受信待機中";
             判定 = lbl_判定コード.Text;
             if (形式 == ".xls") {
-                if (!Excel_書込(Row, Buf, obj_表示データ, 判定)) {
+                if (!Excel_書込(Row, 日付, obj_表示データ, 判定)) {
                     return;
                 }
                 Row++;
-                表示データ[0] = Buf.ToString("h:mm:ss tt");
+                表示データ[0] = 日付.ToString("h:mm:ss tt");
                 表示データ[1] = lbl_トルク.Text;
                 表示データ[2] = lbl_測定時間.Text;
                 表示データ[3] = 判定;
                 収集データ表示(表示データ, ++登録No, false);
                 btn_改行挿入.Enabled = true;
                 サマリー件数++;
-                終了時刻 = String.Format("{0:HH:mm:ss }", Buf);
+                終了時刻 = String.Format("{0:HH:mm:ss }", 日付);
                 if (サマリー件数 == 1) {
                     開始時刻 = 終了時刻;
                 }
             } else {
                 string C_BUF = "";
-                C_BUF = String.Format("{0:yyyy/MM/dd}", Buf);
-                C_BUF = C_BUF + "," + Buf.ToString("h:mm:ss tt");
+                C_BUF = String.Format("{0:yyyy/MM/dd}", 日付);
+                C_BUF = C_BUF + "," + 日付.ToString("h:mm:ss tt");
                 for (j = 0 ; j < 12 ; j++) {
                     Control obj = (Control)obj_表示データ[j];
                     C_BUF = C_BUF + "," + obj.Text;
@@ -1528,7 +1528,7 @@ namespace ドライバーデータ収集 {
                 }
                 try {
                     writer.WriteLine(C_BUF);
-                    表示データ[0] = Buf.ToString("h:mm:ss tt");
+                    表示データ[0] = 日付.ToString("h:mm:ss tt");
                     表示データ[1] = lbl_トルク.Text;
                     表示データ[2] = lbl_測定時間.Text;
                     表示データ[3] = 判定;
