@@ -74,7 +74,7 @@ namespace ドライバーデータ収集 {
         private int Port = 50001;
         private Socket MySock = null;
         private Socket sndSock = null;
-        private int p = 0;
+        private int 受信Msg長 = 0;
         private TcpListener tcpL = null;
         Thread tMain = null;
 
@@ -1026,10 +1026,10 @@ namespace ドライバーデータ収集 {
             i = 0;
             int len = serialPort1.Read(rbuf, i, 4096);
             while (i < len) {
-                受信Msg[p] = rbuf[i++];
-                if (受信Msg[p] == 13 || 受信Msg[p] == 10) {
-                    if (受信Msg[p] == 10) {
-                        string rcv_Msg = Encoding.Default.GetString(受信Msg, 0, p).Replace("\r", "");
+                受信Msg[受信Msg長] = rbuf[i++];
+                if (受信Msg[受信Msg長] == 13 || 受信Msg[受信Msg長] == 10) {
+                    if (受信Msg[受信Msg長] == 10) {
+                        string rcv_Msg = Encoding.Default.GetString(受信Msg, 0, 受信Msg長).Replace("\r", "");
                         if (rcv_Msg.Length > 0) {
                             try {
                                 this.Invoke(handler, new object[] { rcv_Msg });
@@ -1038,10 +1038,10 @@ namespace ドライバーデータ収集 {
                             }
                         }
                         受信Msg = new byte[4096];
-                        p = 0;
+                        受信Msg長 = 0;
                     }
-                } else if (受信Msg[p] != 0x80) {
-                    p++;
+                } else if (受信Msg[受信Msg長] != 0x80) {
+                    受信Msg長++;
                 }
             }
         }
