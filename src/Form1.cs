@@ -1621,8 +1621,8 @@ namespace ドライバーデータ収集 {
         private string Serial_Close処理() {
             string err_msg = "";
             try {
-                DateTime end_jic = DateTime.Now.AddMilliseconds(200);
-                while (end_jic > DateTime.Now) {
+                DateTime end_time = DateTime.Now.AddMilliseconds(200);
+                while (end_time > DateTime.Now) {
                     System.Windows.Forms.Application.DoEvents();
                 }
                 if (serialPort1.IsOpen) {
