@@ -1024,7 +1024,7 @@ namespace ドライバーデータ収集 {
             var handler = new Message_Delegate(Message_String);
 
             i = 0;
-            int len = serialPort1.Read(rbuf, i, 4096);
+            int len = serialPort1.Read(rbuf, i, rbuf.Length);
             while (i < len) {
                 受信Msg[受信Msg長] = rbuf[i++];
                 if (受信Msg[受信Msg長] == 13 || 受信Msg[受信Msg長] == 10) {
