@@ -181,7 +181,7 @@ namespace ドライバーデータ収集 {
                     break;
             }
 
-            for (i = 0 ; i < 12 ; i++) {
+            for (i = 0 ; i < obj_表示データ.Count ; i++) {
                 Control obj = (Control)obj_表示データ[i];
                 obj.Text = "";
             }
@@ -497,7 +497,7 @@ namespace ドライバーデータ収集 {
                     }
                 }
 
-                for (i = 0 ; i < 12 ; i++) {
+                for (i = 0 ; i < obj_表示データ.Count ; i++) {
                     Control obj = (Control)obj_表示データ[i];
                     obj.Text = "";
                 }
@@ -1181,7 +1181,7 @@ namespace ドライバーデータ収集 {
                                     lbl_NG.BackColor = System.Drawing.SystemColors.Control;
                                     lbl_トルク_選択値.Text = "";
                                     lbl_判定コード.Text = "";
-                                    for (int i = 0; i < 12; i++) {
+                                    for (int i = 0; i < obj_表示データ.Count; i++) {
                                         Control obj = (Control)obj_表示データ[i];
                                         obj.Text = "";
                                     }
@@ -1198,7 +1198,7 @@ namespace ドライバーデータ収集 {
                                         lbl_NG.BackColor = System.Drawing.SystemColors.Control;
                                         lbl_トルク_選択値.Text = "";
                                         lbl_判定コード.Text = "";
-                                        for (int i = 0; i < 12; i++) {
+                                        for (int i = 0; i < obj_表示データ.Count; i++) {
                                             Control obj = (Control)obj_表示データ[i];
                                             obj.Text = "";
                                         }
@@ -1516,7 +1516,7 @@ namespace ドライバーデータ収集 {
                 string C_BUF = "";
                 C_BUF = String.Format("{0:yyyy/MM/dd}", 日付);
                 C_BUF = C_BUF + "," + 日付.ToString("h:mm:ss tt");
-                for (j = 0 ; j < 12 ; j++) {
+                for (j = 0 ; j < obj_表示データ.Count ; j++) {
                     Control obj = (Control)obj_表示データ[j];
                     C_BUF = C_BUF + "," + obj.Text;
                 }
