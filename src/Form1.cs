@@ -1155,9 +1155,7 @@ namespace ドライバーデータ収集 {
                         ログ情報登録(str_Msg);
                         switch (str_Msg) {
                             case "切断":
-                                if (str_Msg == "切断") {
-                                    sndSock = null;
-                                }
+                                sndSock = null;
                                 break;
                             case "PowerOn":
                                 break;
